@@ -320,15 +320,15 @@ namespace Kr.Calrovo.AhaImageViewer
                                 // set begin to image's left
                                 foreach (var imageDataDrawing in listDrawingItem)
                                 {
-                                    // The anchor moves to the first image whose left edge is right
-                                    // of x = 0, or to the last image if none is. With items at x =
+                                    // The anchor moves to the first image whose left edge is at or
+                                    // right of x = 0, or to the last image if none is. With items at x =
                                     // -150, 50 and 250 it becomes 50, so _iBegin stays near the
                                     // window instead of falling by _iSpeed every tick. This is
                                     // skipped while dragging, because OnMouseMove derives _iBegin
                                     // from _iBeginDown.
                                     _iBegin = imageDataDrawing.RectangleDrawing.Left;
                                     _iImageIndex = imageDataDrawing.ImageIndex;
-                                    if (0 < imageDataDrawing.RectangleDrawing.Left) break;
+                                    if (0 <= imageDataDrawing.RectangleDrawing.Left) break;
                                 }
                             }
                             // update title

@@ -1,6 +1,7 @@
 // Stand-in for the maker's shared library Kr.Calrovo.Common, which no registry serves:
 // a form that raises Loaded once, when it is first shown, and whose context menu's shortcut keys
-// work before the menu was ever opened (Mono knows them only from then on).
+// work before the menu was ever opened (Mono knows them only from then on), and that takes the
+// keyboard back when clicked (Mono leaves it with the last dialog's control).
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,6 +20,12 @@ namespace Kr.Calrovo.Common.UserInterfaces
             if (_boolLoaded) return;
             _boolLoaded = true;
             OnLoaded();
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Focus();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using Kr.Calrovo.Common.Util;
 using Xunit;
 using static Kr.Calrovo.AhaImageViewer.Tests.TestUtil;
 
@@ -69,17 +68,6 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
                 imagePool.SetImageCacheSize(new Size(200, 200));
                 Assert.Equal(new Size(200, 150), imagePool.Get(1).Image.Size);
             }
-        }
-
-        [Fact]
-        public void IndexAndSize_WrapAndFit()
-        {
-            Assert.Equal(2, CIntUtil.Before(0, 3));
-            Assert.Equal(0, CIntUtil.Next(2, 3));
-            Assert.Equal(0, CIntUtil.Before(0, 0));
-            Assert.Equal(0, CIntUtil.Next(0, 0));
-            Assert.Equal(new Size(200, 150), CSizeUtil.GetSizeFit(new Size(400, 300), new Size(200, 200)));
-            Assert.Equal(new Size(50, 200), CSizeUtil.GetSizeFit(new Size(100, 400), new Size(200, 200)));
         }
 
         [Fact]

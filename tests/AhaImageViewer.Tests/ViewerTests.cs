@@ -24,10 +24,9 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
 
         private static ToolStripMenuItem Find(ToolStripItemCollection toolStripItemCollection, string name)
         {
-            foreach (var toolStripMenuItem in toolStripItemCollection.OfType<ToolStripMenuItem>())
-                if (toolStripMenuItem.Name == name || Find(toolStripMenuItem.DropDownItems, name) != null)
-                    return toolStripMenuItem.Name == name ? toolStripMenuItem : Find(toolStripMenuItem.DropDownItems, name);
-            return null;
+            return toolStripItemCollection.OfType<ToolStripMenuItem>()
+                                          .Select(item => item.Name == name ? item : Find(item.DropDownItems, name))
+                                          .FirstOrDefault(item => item != null);
         }
 
         private static CFormAhaImageViewer Start(params string[] arrayArgument)

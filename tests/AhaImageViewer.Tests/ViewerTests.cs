@@ -3,7 +3,9 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static Kr.Calrovo.AhaImageViewer.Tests.TestUtil;
@@ -129,16 +131,51 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
             }
         }
 
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11")]
+        private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+
+        [DllImport("libX11")]
+        private static extern int XMoveWindow(IntPtr display, IntPtr window, int x, int y);
+
+        [DllImport("libX11")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>
+        /// Moves the form's X window, which holds Handle's, as a user or the window manager does,
+        /// then lets the program handle what follows.
+        /// </summary>
+        private static void MoveFromOutside(Form form, int x, int y)
+        {
+            var display = XOpenDisplay(IntPtr.Zero);
+            IntPtr root, parent, children;
+            int count;
+            XQueryTree(display, form.Handle, out root, out parent, out children, out count);
+            XMoveWindow(display, parent, x, y);
+            XCloseDisplay(display);
+            for (var i = 0; i < 10; i++)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+            }
+        }
+
         [Fact]
-        public void MagneticWindow_MovesAnEdgeNearTheScreensEdgeOntoIt()
+        public void MagneticWindow_MovesAnEdgeNearTheScreensEdgeOntoItRightAfterTheMove()
         {
             using (var form = Start())
             {
                 var area = Screen.FromControl(form).WorkingArea;
-                form.Location = new Point(area.Left + 20, area.Top + 100);
-                PumpUntil(() => form.Left == area.Left);
-                form.Location = new Point(area.Left + 100, area.Top + 100);
-                PumpUntil(() => form.Left == area.Left + 100);
+                MoveFromOutside(form, area.Left + 200, area.Top + 100);
+                MoveFromOutside(form, area.Left + 15, area.Top + 100);
+                Assert.Equal(area.Left, form.Left);
+                MoveFromOutside(form, area.Left + 400, area.Top + 100);
+                Assert.Equal(area.Left + 400, form.Left);
+                Item(form, "toolStripMenuItemMagneticWindow").PerformClick();
+                MoveFromOutside(form, area.Left + 15, area.Top + 100);
+                Assert.Equal(area.Left + 15, form.Left);
             }
         }
     }

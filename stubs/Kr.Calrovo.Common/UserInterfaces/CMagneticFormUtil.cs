@@ -14,6 +14,12 @@ namespace Kr.Calrovo.Common.UserInterfaces
         public static void WndProc(Form form, ref Message m, int distance)
         {
             if (m.Msg != WM_WINDOWPOSCHANGED || form.WindowState != FormWindowState.Normal) return;
+            // The form is handed the message before its own WndProc brings Bounds up to date.
+            form.BeginInvoke((Action) (() => Snap(form, distance)));
+        }
+
+        private static void Snap(Form form, int distance)
+        {
             var area = Screen.FromControl(form).WorkingArea;
             var bounds = form.Bounds;
             var point = new Point(Snap(bounds.Left, bounds.Right, area.Left, area.Right, distance),

@@ -41,6 +41,8 @@ namespace Kr.Calrovo.AhaImageViewer
             var sizeText = Size.Ceiling(graphics.MeasureString(FilePath, font, RectangleDrawing.Size, stringFormat));
             var rectangleText = new Rectangle(RectangleDrawing.Right - sizeText.Width, RectangleDrawing.Bottom - sizeText.Height,
                                               sizeText.Width, sizeText.Height);
+            // MeasureString may go past the width it is given
+            rectangleText.Intersect(RectangleDrawing);
             graphics.FillRectangle(brushBack, rectangleText);
             graphics.DrawString(FilePath, font, brushText, RectangleDrawing, stringFormat);
         }

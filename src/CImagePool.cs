@@ -44,12 +44,13 @@ namespace Kr.Calrovo.AhaImageViewer
         }
 
         /// <summary>
-        /// Frees the decoded images beyond the capacity's count of the ones used last.
+        /// Frees the decoded images beyond the capacity's count of the ones used last, and one more:
+        /// the strip reads the image past its right edge to find where it ends, and does not count it.
         /// </summary>
         public void AdjustCapacity(int capacity)
         {
             lock (_lock)
-                while (Math.Max(0, capacity) < _linkedListUsed.Count)
+                while (Math.Max(0, capacity) + 1 < _linkedListUsed.Count)
                 {
                     _linkedListUsed.Last.Value.Dispose();
                     _linkedListUsed.RemoveLast();

@@ -59,10 +59,17 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
                 for (var i = 0; i < 3; i++) imagePool.Add(CreateImage(Path.Combine(folder, i + ".png"), 400, 300));
                 imagePool.SetImageCacheSize(new Size(100, 100));
                 var imageFileFirst = imagePool.Get(0);
-                Assert.Equal(new Size(100, 75), imageFileFirst.Image.Size);
+                var imageFirst = imageFileFirst.Image;
+                Assert.Equal(new Size(100, 75), imageFirst.Size);
+                // a frame standing still: two laid out and the one past the edge read
                 imagePool.Get(1);
                 imagePool.Get(2);
                 imagePool.AdjustCapacity(2);
+                Assert.Same(imageFirst, imagePool.Get(0).Image);
+                // the strip moved on: the first image is no longer read
+                imagePool.Get(1);
+                imagePool.Get(2);
+                imagePool.AdjustCapacity(1);
                 Assert.Null(imageFileFirst.Image);
                 Assert.NotNull(imagePool.Get(1).Image);
                 imagePool.SetImageCacheSize(new Size(200, 200));
@@ -74,17 +81,20 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
         public void DrawingItem_DrawsThePathAtTheBottomRightOnlyWhenAsked()
         {
             using (var imagePool = new CImagePool())
-            using (var stringFormat = new StringFormat { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Far })
+            using (var stringFormat = new StringFormat { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Far,
+                                                      FormatFlags = StringFormatFlags.NoWrap, Trimming = StringTrimming.EllipsisPath })
             {
                 imagePool.Add(CreateImage(Path.Combine(CreateFolder(), "a.png"), 200, 100));
                 foreach (var showFilename in new[] { false, true })
-                    using (var bitmap = new Bitmap(200, 100))
+                    using (var bitmap = new Bitmap(250, 100))
                     using (var graphics = Graphics.FromImage(bitmap))
                     {
-                        var drawingItem = new CDrawingItem(imagePool.Get(0), 0, new Rectangle(0, 0, 200, 100));
+                        // narrower than the path
+                        var drawingItem = new CDrawingItem(imagePool.Get(0), 0, new Rectangle(150, 0, 100, 100));
                         drawingItem.Draw(graphics, SystemFonts.DefaultFont, Brushes.Blue, Brushes.Red, stringFormat, showFilename);
-                        Assert.Equal(showFilename, 128 < bitmap.GetPixel(199, 99).R);
-                        Assert.NotEqual(Color.Red.ToArgb(), bitmap.GetPixel(0, 0).ToArgb());
+                        Assert.Equal(showFilename, 128 < bitmap.GetPixel(249, 99).R);
+                        Assert.NotEqual(Color.Red.ToArgb(), bitmap.GetPixel(150, 0).ToArgb());
+                        Assert.Equal(0, bitmap.GetPixel(149, 99).A);
                     }
             }
         }

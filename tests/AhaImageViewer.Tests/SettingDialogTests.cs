@@ -46,6 +46,8 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
                 var toolStripMenuItemSetting = ViewerTests.Item(formViewer, "toolStripMenuItemSetting");
                 ShowSetting(formViewer, form =>
                 {
+                    Assert.Equal(new[] { "English", "Korean" }, Find<ComboBox>(form, "comboBoxLanguage").Items.Cast<string>());
+                    Assert.NotEqual("AboutMessage", Find<TextBox>(form, "textBoxAboutMessage").Text);
                     Find<CheckBox>(form, "checkBoxShowFilename").Checked = false;
                     Find<ComboBox>(form, "comboBoxLanguage").SelectedItem = "Korean";
                 }, "buttonCancel");

@@ -1,6 +1,7 @@
 // Stand-in for the maker's shared library Kr.Calrovo.Common, which no registry serves:
 // translates the texts of registered forms from English through the files Language/NAME.txt
-// beside the program, one "English text<TAB>translated text" a line.
+// beside the program, one "English text<TAB>translated text" a line. English.txt, where there is
+// one, gives the English for texts that the designer holds only as keys.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,7 +39,8 @@ namespace Kr.Calrovo.Common.UserInterfaces
             var listLanguage = new List<string> { English };
             if (Directory.Exists(PathLanguage))
                 foreach (var file in Directory.GetFiles(PathLanguage, "*.txt"))
-                    listLanguage.Add(Path.GetFileNameWithoutExtension(file));
+                    if (Path.GetFileNameWithoutExtension(file) != English)
+                        listLanguage.Add(Path.GetFileNameWithoutExtension(file));
             return listLanguage.ToArray();
         }
 
@@ -53,7 +55,7 @@ namespace Kr.Calrovo.Common.UserInterfaces
         {
             var dictionary = new Dictionary<string, string>();
             var file = Path.Combine(PathLanguage, _language + ".txt");
-            if (_language != English && File.Exists(file))
+            if (File.Exists(file))
                 foreach (var line in File.ReadAllLines(file))
                 {
                     var arrayPart = line.Split('\t');

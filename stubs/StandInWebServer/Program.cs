@@ -54,7 +54,7 @@ namespace Kr.Calrovo.StandInWebServer
             using (var response = context.Response)
             {
                 var request = context.Request;
-                var path = Uri.UnescapeDataString(request.Url.AbsolutePath);
+                var path = Uri.UnescapeDataString(request.RawUrl.Split('?')[0]);
                 if (path == "/dcinside/list")
                 {
                     WriteLinks(response, Directory.GetDirectories(pathRoot).OrderBy(d => d, StringComparer.Ordinal)

@@ -84,7 +84,8 @@ namespace Kr.Calrovo.AhaImageViewer
                         try
                         {
                             var uri = new Uri(new Uri(url), WebUtility.HtmlDecode(matchCollection[i].Groups[1].Value));
-                            var path = Path.Combine(pathFolder, Path.GetFileName(Uri.UnescapeDataString(uri.AbsolutePath)));
+                            // numbered by the link's place, as the page may link files of the same name
+                            var path = Path.Combine(pathFolder, i + "_" + Path.GetFileName(Uri.UnescapeDataString(uri.AbsolutePath)));
                             webClient.DownloadFile(uri, path);
                             _signaledConsumerThreadAddPath.Add(path);
                         }

@@ -12,7 +12,7 @@ using static Kr.Calrovo.AhaImageViewer.Tests.TestUtil;
 namespace Kr.Calrovo.AhaImageViewer.Tests
 {
     /// <summary>
-    /// The crawler against the stand-in web server, serving two galleries.
+    /// The crawler against the stand-in web server, serving two galleries, each with a cat.
     /// </summary>
     public class CrawlTests : IDisposable
     {
@@ -25,8 +25,9 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
         {
             ResetSettings();
             var folder = CreateFolder();
-            foreach (var name in new[] { "galleryA/a1.png", "galleryA/a2.png", "galleryA/Cat3.png", "galleryB/b1.png", "galleryB/b2.png", "galleryB/my cat.jpg" })
+            foreach (var name in new[] { "galleryA/50%.png", "galleryA/a#1.png", "galleryA/Cat.png", "galleryB/b1.png", "galleryB/my cat.jpg" })
                 CreateImage(Path.Combine(folder, name));
+            CreateImage(Path.Combine(folder, "galleryB/cat.png"), 50);
             var port = GetFreePort();
             _httpListener = StandInWebServer.Program.Start(port, folder);
             CSettingUtil.Save("DcInsideUrl", "http://127.0.0.1:" + port + "/dcinside");
@@ -61,7 +62,7 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
                 Assert.NotEqual(string.Empty, _crawlImageManager.StatusMessage);
             }
             var arrayPath = WaitForImages(3);
-            Assert.Equal(new[] { "Cat3.png", "a1.png", "a2.png" }, arrayPath.Select(Path.GetFileName));
+            Assert.Equal(new[] { "0_50%.png", "1_Cat.png", "2_a#1.png" }, arrayPath.Select(Path.GetFileName));
             Assert.All(arrayPath, path => Assert.StartsWith(Path.Combine(CEnvironmentUtil.GetPathLocalAppCache(), "DcInside", "galleryA"), path));
         }
 
@@ -70,7 +71,9 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
         {
             _crawlImageManager.StartGoogle("dog");
             _crawlImageManager.StartGoogle("CAT");
-            Assert.Equal(new[] { "Cat3.png", "my cat.jpg" }, WaitForImages(2).Select(Path.GetFileName));
+            var arrayPath = WaitForImages(3);
+            Assert.Equal(new[] { "0_Cat.png", "1_cat.png", "2_my cat.jpg" }, arrayPath.Select(Path.GetFileName));
+            Assert.NotEqual(_imagePool.Get(0).Image.Size, _imagePool.Get(1).Image.Size);
             Assert.Equal(new[] { "CAT", "dog" }, new CCrawlImageManager(_consumer).GetArrayAutoComplete());
         }
 

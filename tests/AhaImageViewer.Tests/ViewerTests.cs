@@ -144,7 +144,7 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
         private static extern int XCloseDisplay(IntPtr display);
 
         /// <summary>
-        /// Moves the form's X window, which holds Handle's, as a user or the window manager does,
+        /// Moves the X window that holds the form's Handle, as a user or the window manager does,
         /// then lets the program handle what follows.
         /// </summary>
         private static void MoveFromOutside(Form form, int x, int y)

@@ -39,8 +39,10 @@ namespace Kr.Calrovo.Common.UserInterfaces
             var listLanguage = new List<string> { English };
             if (Directory.Exists(PathLanguage))
                 foreach (var file in Directory.GetFiles(PathLanguage, "*.txt"))
-                    if (Path.GetFileNameWithoutExtension(file) != English)
-                        listLanguage.Add(Path.GetFileNameWithoutExtension(file));
+                {
+                    var language = Path.GetFileNameWithoutExtension(file);
+                    if (language != English) listLanguage.Add(language);
+                }
             return listLanguage.ToArray();
         }
 

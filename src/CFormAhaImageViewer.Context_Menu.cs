@@ -13,8 +13,8 @@ namespace Kr.Calrovo.AhaImageViewer
     {
         private void contextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
-            // Open File Location is enabled only when the pool holds two or more images.
-            toolStripMenuItemOpenFileLocation.Enabled = 1 < _imagePool.GetCount();
+            // Open File Location is enabled whenever the pool holds an image.
+            toolStripMenuItemOpenFileLocation.Enabled = 0 < _imagePool.GetCount();
         }
 
         private void contextMenuStrip_Closing(object sender, ToolStripDropDownClosingEventArgs e)
@@ -82,33 +82,41 @@ namespace Kr.Calrovo.AhaImageViewer
 
         private void toolStripMenuItemAddFile_Click(object sender, EventArgs e)
         {
-            var openFileDialog = new OpenFileDialog();
-            openFileDialog.Multiselect = true;
-            if (openFileDialog.ShowDialog(this) != DialogResult.OK) return;
-            _signaledConsumerThreadAddPath.Add(openFileDialog.FileNames);
+            using (var openFileDialog = new OpenFileDialog())
+            {
+                openFileDialog.Multiselect = true;
+                if (openFileDialog.ShowDialog(this) != DialogResult.OK) return;
+                _signaledConsumerThreadAddPath.Add(openFileDialog.FileNames);
+            }
         }
 
         private void toolStripMenuItemAddDirectory_Click(object sender, EventArgs e)
         {
-            var folderBrowserDialog = new FolderBrowserDialog();
-            if (folderBrowserDialog.ShowDialog(this) != DialogResult.OK) return;
-            _signaledConsumerThreadAddPath.Add(folderBrowserDialog.SelectedPath);
+            using (var folderBrowserDialog = new FolderBrowserDialog())
+            {
+                if (folderBrowserDialog.ShowDialog(this) != DialogResult.OK) return;
+                _signaledConsumerThreadAddPath.Add(folderBrowserDialog.SelectedPath);
+            }
         }
         private void toolStripMenuItemAddDcInside_Click(object sender, EventArgs e)
         {
             // Any running crawl is stopped before the dialog opens, and cancelling the dialog
             // leaves it stopped.
             _crawlImageManager.Stop();
-            var cFormDcInsideGalleryBrowse = new CFormDcInsideGalleryBrowse();
-            if (cFormDcInsideGalleryBrowse.ShowDialog(this) != DialogResult.OK) return;
-            _crawlImageManager.StartDcInside(cFormDcInsideGalleryBrowse.Id);
+            using (var cFormDcInsideGalleryBrowse = new CFormDcInsideGalleryBrowse())
+            {
+                if (cFormDcInsideGalleryBrowse.ShowDialog(this) != DialogResult.OK) return;
+                _crawlImageManager.StartDcInside(cFormDcInsideGalleryBrowse.Id);
+            }
         }
         private void toolStripMenuItemAddGoogle_Click(object sender, EventArgs e)
         {
             _crawlImageManager.Stop();
-            var cFormInputString = new CFormInputString("Keyword", 100, _crawlImageManager.GetArrayAutoComplete());
-            if (cFormInputString.ShowDialog(this) != DialogResult.OK) return;
-            _crawlImageManager.StartGoogle(cFormInputString.Value);
+            using (var cFormInputString = new CFormInputString("Keyword", 100, _crawlImageManager.GetArrayAutoComplete()))
+            {
+                if (cFormInputString.ShowDialog(this) != DialogResult.OK) return;
+                _crawlImageManager.StartGoogle(cFormInputString.Value);
+            }
         }
         private void toolStripMenuItemOpenFileLocation_Click(object sender, EventArgs e)
         {
@@ -138,10 +146,12 @@ namespace Kr.Calrovo.AhaImageViewer
 
         private void toolStripMenuItemGoToNumber_Click(object sender, EventArgs e)
         {
-            var cFormGoToNumber = new CFormGoToNumber(1, _iImageIndex + 1, _imagePool.GetCount());
-            if (DialogResult.OK != cFormGoToNumber.ShowDialog(this)) return;
-            // The dialog counts from 1, while GoToNumber takes a 0-based index.
-            GoToNumber(cFormGoToNumber.Value - 1);
+            using (var cFormGoToNumber = new CFormGoToNumber(1, _iImageIndex + 1, _imagePool.GetCount()))
+            {
+                if (DialogResult.OK != cFormGoToNumber.ShowDialog(this)) return;
+                // The dialog counts from 1, while GoToNumber takes a 0-based index.
+                GoToNumber(cFormGoToNumber.Value - 1);
+            }
         }
         private void toolStripMenuItemJumpToRandom_Click(object sender, EventArgs e)
         {
@@ -180,8 +190,8 @@ namespace Kr.Calrovo.AhaImageViewer
 
         private void toolStripMenuItemSetting_Click(object sender, EventArgs e)
         {
-            var cFormAhaImageViewerSetting = new CFormAhaImageViewerSetting(this);
-            cFormAhaImageViewerSetting.ShowDialog(this);
+            using (var cFormAhaImageViewerSetting = new CFormAhaImageViewerSetting(this))
+                cFormAhaImageViewerSetting.ShowDialog(this);
         }
 
         private void toolStripMenuItemExit_Click(object sender, EventArgs e)

@@ -166,7 +166,7 @@ namespace Kr.Calrovo.AhaImageViewer
             MoveLeft();
         }
 
-        private void toolStripMenuItemRight_Click(object sender, EventArgs e)
+        private void toolStripMenuItemMoveRight_Click(object sender, EventArgs e)
         {
             MoveRight();
         }

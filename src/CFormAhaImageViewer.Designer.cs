@@ -50,7 +50,7 @@ namespace Kr.Calrovo.AhaImageViewer
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItemMoveSwitchDirection = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemMoveLeft = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItemRight = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemMoveRight = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemSlide = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemSlideEnable = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
@@ -284,7 +284,7 @@ namespace Kr.Calrovo.AhaImageViewer
             this.toolStripSeparator5,
             this.toolStripMenuItemMoveSwitchDirection,
             this.toolStripMenuItemMoveLeft,
-            this.toolStripMenuItemRight});
+            this.toolStripMenuItemMoveRight});
             this.toolStripMenuItemMove.Name = "toolStripMenuItemMove";
             this.toolStripMenuItemMove.Size = new System.Drawing.Size(286, 22);
             this.toolStripMenuItemMove.Text = "Move(&V)";
@@ -327,13 +327,13 @@ namespace Kr.Calrovo.AhaImageViewer
             this.toolStripMenuItemMoveLeft.Text = "Left(&L)";
             this.toolStripMenuItemMoveLeft.Click += new System.EventHandler(this.toolStripMenuItemMoveLeft_Click);
             // 
-            // toolStripMenuItemRight
+            // toolStripMenuItemMoveRight
             // 
-            this.toolStripMenuItemRight.Name = "toolStripMenuItemRight";
-            this.toolStripMenuItemRight.ShortcutKeyDisplayString = "→";
-            this.toolStripMenuItemRight.Size = new System.Drawing.Size(224, 22);
-            this.toolStripMenuItemRight.Text = "Right(&R)";
-            this.toolStripMenuItemRight.Click += new System.EventHandler(this.toolStripMenuItemRight_Click);
+            this.toolStripMenuItemMoveRight.Name = "toolStripMenuItemMoveRight";
+            this.toolStripMenuItemMoveRight.ShortcutKeyDisplayString = "→";
+            this.toolStripMenuItemMoveRight.Size = new System.Drawing.Size(224, 22);
+            this.toolStripMenuItemMoveRight.Text = "Right(&R)";
+            this.toolStripMenuItemMoveRight.Click += new System.EventHandler(this.toolStripMenuItemMoveRight_Click);
             // 
             // toolStripMenuItemSlide
             // 
@@ -450,7 +450,7 @@ namespace Kr.Calrovo.AhaImageViewer
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemMoveSwitchDirection;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemMoveLeft;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemRight;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemMoveRight;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemMagneticWindow;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemShuffle;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemAddDcInside;

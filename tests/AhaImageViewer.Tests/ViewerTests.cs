@@ -61,7 +61,7 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
             {
                 PumpUntil(() => form.Text == "Drop here... - AhaImageViewer");
                 Item(form, "toolStripMenuItemMoveLeft").PerformClick();
-                Item(form, "toolStripMenuItemRight").PerformClick();
+                Item(form, "toolStripMenuItemMoveRight").PerformClick();
                 PumpUntil(() => form.Text == "Drop here... - AhaImageViewer");
             }
         }
@@ -93,12 +93,12 @@ namespace Kr.Calrovo.AhaImageViewer.Tests
                 Assert.False(Item(form, "toolStripMenuItemSlide").Checked);
                 form.GoToNumber(2);
                 PumpUntil(() => form.Text == "3 / 4 - AhaImageViewer");
-                Item(form, "toolStripMenuItemRight").PerformClick();
+                Item(form, "toolStripMenuItemMoveRight").PerformClick();
                 PumpUntil(() => form.Text == "4 / 4 - AhaImageViewer");
-                Item(form, "toolStripMenuItemRight").PerformClick();
+                Item(form, "toolStripMenuItemMoveRight").PerformClick();
                 PumpUntil(() => form.Text == "1 / 4 - AhaImageViewer");
                 Item(form, "toolStripMenuItemMoveSwitchDirection").PerformClick();
-                Item(form, "toolStripMenuItemRight").PerformClick();
+                Item(form, "toolStripMenuItemMoveRight").PerformClick();
                 PumpUntil(() => form.Text == "4 / 4 - AhaImageViewer");
                 Item(form, "toolStripMenuItemClear").PerformClick();
                 PumpUntil(() => form.Text == "Drop here... - AhaImageViewer");

@@ -64,8 +64,8 @@ namespace Kr.Calrovo.AhaImageViewer
             // everything as it was.
             try
             {
-                var tsmi = (ToolStripMenuItem)sender;
-                Opacity = double.Parse((string)tsmi.Tag);
+                var toolStripMenuItemOpacityChild = (ToolStripMenuItem)sender;
+                Opacity = double.Parse((string)toolStripMenuItemOpacityChild.Tag);
                 // The parent shows a check whenever the window is not fully opaque.
                 toolStripMenuItemOpacity.Checked = (Opacity != 1);
                 CSettingUtil.Save("Opacity", Opacity);
@@ -121,9 +121,9 @@ namespace Kr.Calrovo.AhaImageViewer
         private void toolStripMenuItemOpenFileLocation_Click(object sender, EventArgs e)
         {
             // Rebuilds the current layout to find the image under the point where the menu opened.
-            var listImageDataDrawing = CreateListImageDataDrawing();
+            var listDrawingItem = CreateListDrawingItem();
             var point = PointToClient(contextMenuStrip.Bounds.Location);
-            foreach (var drawingItem in listImageDataDrawing)
+            foreach (var drawingItem in listDrawingItem)
             {
                 if (!drawingItem.Contains(point)) continue;
                 CLog.WriteLine(ELogLevel.Debug, drawingItem.FilePath);

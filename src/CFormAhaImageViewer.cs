@@ -279,7 +279,7 @@ namespace Kr.Calrovo.AhaImageViewer
                         if (string.IsNullOrEmpty(stringStatusMessage))
                         {
                             e.Graphics.DrawImage(Resources.imageDropHere, ClientRectangle);
-                            Text = string.Format("Drop here... - AhaImageViewer");
+                            Text = "Drop here... - AhaImageViewer";
                         }
                         else
                         {
@@ -297,10 +297,10 @@ namespace Kr.Calrovo.AhaImageViewer
                         return;
                     }
                     {
-                        var listDrawingItem = CreateListImageDataDrawing();
+                        var listDrawingItem = CreateListDrawingItem();
                         {
-                            foreach (var imageDataDrawing in listDrawingItem)
-                                DrawImage(e, imageDataDrawing);
+                            foreach (var drawingItem in listDrawingItem)
+                                DrawImage(e, drawingItem);
                             // selection
                             if (contextMenuStrip.Visible)
                             {
@@ -318,7 +318,7 @@ namespace Kr.Calrovo.AhaImageViewer
                             if (!Capture)
                             {
                                 // set begin to image's left
-                                foreach (var imageDataDrawing in listDrawingItem)
+                                foreach (var drawingItem in listDrawingItem)
                                 {
                                     // The anchor moves to the first image whose left edge is at or
                                     // right of x = 0, or to the last image if none is. With items at x =
@@ -326,9 +326,9 @@ namespace Kr.Calrovo.AhaImageViewer
                                     // window instead of falling by _iSpeed every tick. This is
                                     // skipped while dragging, because OnMouseMove derives _iBegin
                                     // from _iBeginDown.
-                                    _iBegin = imageDataDrawing.RectangleDrawing.Left;
-                                    _iImageIndex = imageDataDrawing.ImageIndex;
-                                    if (0 <= imageDataDrawing.RectangleDrawing.Left) break;
+                                    _iBegin = drawingItem.RectangleDrawing.Left;
+                                    _iImageIndex = drawingItem.ImageIndex;
+                                    if (0 <= drawingItem.RectangleDrawing.Left) break;
                                 }
                             }
                             // update title
@@ -358,12 +358,12 @@ namespace Kr.Calrovo.AhaImageViewer
         /// <summary>
         /// Only the first laid-out image that contains the point is outlined.
         /// </summary>
-        private void DrawSelection(PaintEventArgs e, List<CDrawingItem> listImageDataDrawing, Point pointMenu)
+        private void DrawSelection(PaintEventArgs e, List<CDrawingItem> listDrawingItem, Point point)
         {
-            foreach (var imageDataDrawing in listImageDataDrawing)
+            foreach (var drawingItem in listDrawingItem)
             {
-                if (!imageDataDrawing.Contains(pointMenu)) continue;
-                _drawSelection.Rectangle(e.Graphics, imageDataDrawing.RectangleDrawing);
+                if (!drawingItem.Contains(point)) continue;
+                _drawSelection.Rectangle(e.Graphics, drawingItem.RectangleDrawing);
                 break;
             }
         }
@@ -374,9 +374,9 @@ namespace Kr.Calrovo.AhaImageViewer
         /// pass adds -100..100. The forward pass then adds 100..300 and 300..500 and stops at the
         /// next left edge, 500, which is past 334.
         /// </summary>
-        private List<CDrawingItem> CreateListImageDataDrawing()
+        private List<CDrawingItem> CreateListDrawingItem()
         {
-            var listImageDataDrawing = new List<CDrawingItem>();
+            var listDrawingItem = new List<CDrawingItem>();
 
             // before
             {
@@ -390,7 +390,7 @@ namespace Kr.Calrovo.AhaImageViewer
                     var sizeFit = CSizeUtil.GetSizeFit(imageFile.Image.Size, ClientRectangle.Size);
                     var rectangleDrawing = new Rectangle(i - sizeFit.Width, 0, sizeFit.Width, sizeFit.Height);
                     if (rectangleDrawing.Right < ClientRectangle.Left) break;
-                    listImageDataDrawing.Insert(0, new CDrawingItem(imageFile, iBeforeIndex, rectangleDrawing));
+                    listDrawingItem.Insert(0, new CDrawingItem(imageFile, iBeforeIndex, rectangleDrawing));
                     i -= sizeFit.Width;
                 }
             }
@@ -403,17 +403,17 @@ namespace Kr.Calrovo.AhaImageViewer
                     var rectangleDrawing = new Rectangle(i, 0, sizeFit.Width, sizeFit.Height);
                     // break at first next Image
                     if (ClientRectangle.Right < rectangleDrawing.Left) break;
-                    listImageDataDrawing.Add(new CDrawingItem(imageFile, iNextIndex, rectangleDrawing));
+                    listDrawingItem.Add(new CDrawingItem(imageFile, iNextIndex, rectangleDrawing));
                     i += sizeFit.Width;
                     iNextIndex = CIntUtil.Next(iNextIndex, _imagePool.GetCount());
                 }
             }
-            return listImageDataDrawing;
+            return listDrawingItem;
         }
-        private void DrawImage(PaintEventArgs e, CDrawingItem imageDataDrawing)
+        private void DrawImage(PaintEventArgs e, CDrawingItem drawingItem)
         {
-            imageDataDrawing.Draw(e.Graphics, SystemFonts.DefaultFont, SystemBrushes.HighlightText,
-                                  SystemBrushes.Highlight, _stringFormatFileName, ShowFilename);
+            drawingItem.Draw(e.Graphics, SystemFonts.DefaultFont, SystemBrushes.HighlightText,
+                             SystemBrushes.Highlight, _stringFormatFileName, ShowFilename);
         }
         private void _timerInvalidate_Tick(object sender, EventArgs e)
         {

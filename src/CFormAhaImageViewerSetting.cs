@@ -40,7 +40,7 @@ namespace Kr.Calrovo.AhaImageViewer
 		private System.Windows.Forms.Label labelLanguage;
 		private System.Windows.Forms.ComboBox comboBoxLanguage;
 		private System.Windows.Forms.CheckBox checkBoxShowFilename;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label labelExtension;
 		private System.Windows.Forms.CheckedListBox checkedListBoxExtension;
 		private System.Windows.Forms.TabPage tabPageCache;
 		private CTreeViewFolderSize treeViewFolderSizeCache;
@@ -83,7 +83,7 @@ namespace Kr.Calrovo.AhaImageViewer
 			comboBoxLanguage.SelectedItem = CInternationalization.Language;
 			// - CPU
 			userControlTrackBarLevelCpu.Level = _formAhaImageViewer.Level;
-			// - Show fileanme
+			// - Show filename
 			checkBoxShowFilename.Checked = _formAhaImageViewer.ShowFilename;
 
 			// Cache
@@ -134,13 +134,13 @@ namespace Kr.Calrovo.AhaImageViewer
         /// <param name="e">LinkLabelLinkClickedEventArgs instance</param>
         void linkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            LinkLabel hLinkLabel = sender as LinkLabel;
-            if (sender == null)
+            LinkLabel linkLabel = sender as LinkLabel;
+            if (linkLabel == null)
                 return;
 
             // The label's visible text is used as the target to open, so the text must be the full
             // address.
-            CProcessUtil.Start(hLinkLabel.Text, string.Empty, ProcessWindowStyle.Normal);
+            CProcessUtil.Start(linkLabel.Text, string.Empty, ProcessWindowStyle.Normal);
         }
 
         #region Dispose
@@ -184,7 +184,7 @@ namespace Kr.Calrovo.AhaImageViewer
             this.labelLanguage = new System.Windows.Forms.Label();
             this.comboBoxLanguage = new System.Windows.Forms.ComboBox();
             this.checkBoxIntegrateToExplorerContextMenu = new System.Windows.Forms.CheckBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelExtension = new System.Windows.Forms.Label();
             this.checkedListBoxExtension = new System.Windows.Forms.CheckedListBox();
             this.tabPageCache = new System.Windows.Forms.TabPage();
             this.treeViewFolderSizeCache = new Kr.Calrovo.Common.UserInterfaces.CTreeViewFolderSize();
@@ -369,7 +369,7 @@ namespace Kr.Calrovo.AhaImageViewer
             this.tabPageSystem.Controls.Add(this.labelLanguage);
             this.tabPageSystem.Controls.Add(this.comboBoxLanguage);
             this.tabPageSystem.Controls.Add(this.checkBoxIntegrateToExplorerContextMenu);
-            this.tabPageSystem.Controls.Add(this.label1);
+            this.tabPageSystem.Controls.Add(this.labelExtension);
             this.tabPageSystem.Controls.Add(this.checkedListBoxExtension);
             this.tabPageSystem.Location = new System.Drawing.Point(124, 4);
             this.tabPageSystem.Name = "tabPageSystem";
@@ -408,15 +408,15 @@ namespace Kr.Calrovo.AhaImageViewer
             this.checkBoxIntegrateToExplorerContextMenu.Text = "Integrate to explorer context menu(&I)";
             this.checkBoxIntegrateToExplorerContextMenu.UseVisualStyleBackColor = true;
             // 
-            // label1
+            // labelExtension
             // 
-            this.label1.AutoSize = true;
-            this.label1.Enabled = false;
-            this.label1.Location = new System.Drawing.Point(13, 99);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(181, 13);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "Associate AhaImageViewer with(&W) :";
+            this.labelExtension.AutoSize = true;
+            this.labelExtension.Enabled = false;
+            this.labelExtension.Location = new System.Drawing.Point(13, 99);
+            this.labelExtension.Name = "labelExtension";
+            this.labelExtension.Size = new System.Drawing.Size(181, 13);
+            this.labelExtension.TabIndex = 1;
+            this.labelExtension.Text = "Associate AhaImageViewer with(&W) :";
             // 
             // checkedListBoxExtension
             // 
